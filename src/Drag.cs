@@ -382,6 +382,7 @@ public class Drag : MonoBehaviour
         {
             // Unplaced slices return to fixed shelf spots and drop to sorting order 8, below the
             // sparkles.
+            gameObject.renderer.sortingOrder = 8;
             gameObject.transform.position = new Vector2(-1.603495f,-2.092738f);
         }
         if(this.gameObject == GameObject.Find("FruiteSliceOrange2"))

@@ -14,6 +14,8 @@ public class Main_Menu : MonoBehaviour
 
     void Start()
     {
+        // The back key's exit alert goes through the ad object, so it is loaded before Update runs.
+        GameManager.Instance.loadADObj();
 
 		if (GameManager.Instance.EnableRateUs) {
 			// The flag is cleared first so the prompt is considered only once per time it is set.
