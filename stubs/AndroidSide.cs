@@ -34,7 +34,7 @@ public static class AndroidSide
         SendTo(target, method);
     }
 
-    public static void Reset() { alertMethod = alertObject = progressObject = null; }
+    internal static void Reset() { alertMethod = alertObject = progressObject = null; }
 
     static void SendTo(string objectName, string method)
     {

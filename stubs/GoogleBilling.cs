@@ -41,6 +41,8 @@ public static class GoogleIAB
     /// <summary>For a test only: the next purchase of this product succeeds.</summary>
     public static void PayNextPurchaseInTest(string productId) { paidNext.Add(productId); }
 
+    internal static void Reset() { paidNext.Clear(); }
+
     public static void init(string publicKey)
     {
         Engine.Report("billing: init");

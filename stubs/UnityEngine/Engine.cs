@@ -79,6 +79,9 @@ namespace UnityEngine
         /// <summary>Forgets every object and all pending work, as at a fresh launch.</summary>
         public static void Reset()
         {
+            foreach (GameObject go in objects.Where(o => o.transform.parent == null).ToList()) DestroyNow(go);
+            AndroidSide.Reset();
+            GoogleIAB.Reset();
             objects.Clear(); destroyQueue.Clear(); coroutines.Clear(); endOfFrame.Clear(); nextFrame.Clear();
             Reports.Clear(); Input.held.Clear(); Input.pressedThisFrame.Clear();
             pendingLevel = null; quit = false; pressed = null;
