@@ -9,7 +9,7 @@ namespace Facebook
     public delegate void HideUnityDelegate(bool isGameShown);
     public delegate void FacebookDelegate(FBResult result);
 
-    public enum HttpMethod { GET, POST, DELETE }
+    public enum HttpMethod { POST }
 
     public class FBResult
     {

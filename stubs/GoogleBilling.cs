@@ -8,12 +8,10 @@ using UnityEngine;
 public class GooglePurchase
 {
     public string productId;
-    public override string ToString() { return "purchase " + productId; }
 }
 
 public class GoogleSkuInfo
 {
-    public string productId;
 }
 
 public static class GoogleIABManager

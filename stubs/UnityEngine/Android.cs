@@ -9,7 +9,7 @@ namespace UnityEngine
     {
         public readonly string className;
 
-        public AndroidJavaObject(string className, params object[] args) { this.className = className; }
+        public AndroidJavaObject(string className) { this.className = className; }
 
         /// <summary>Calls the Android side's method of that name and argument count.</summary>
         public void Call(string methodName, params object[] args)
@@ -17,7 +17,7 @@ namespace UnityEngine
             MethodInfo m = typeof(AndroidSide).GetMethods(BindingFlags.Public | BindingFlags.Static)
                 .FirstOrDefault(x => x.Name == methodName && x.GetParameters().Length == args.Length);
             if (m == null) Engine.Report("android: no method " + methodName + " with " + args.Length + " arguments");
-            else m.Invoke(null, args);
+            else m.Invoke(null, BindingFlags.DoNotWrapExceptions, null, args, null);
         }
     }
 

@@ -72,7 +72,7 @@ namespace UnityEngine
         }
     }
 
-    public enum TextureFormat { RGB24, ARGB32, RGBA32 }
+    public enum TextureFormat { RGB24 }
 
     public class Texture2D : Object
     {

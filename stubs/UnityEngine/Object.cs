@@ -83,7 +83,7 @@ namespace UnityEngine
         {
             MethodInfo m = Engine.FindMethod(GetType(), method);
             if (m == null || m.GetParameters().Length != 0) return;
-            object result = m.Invoke(this, null);
+            object result = m.Invoke(this, BindingFlags.DoNotWrapExceptions, null, null, null);
             if (result is IEnumerator routine) StartCoroutine(routine);
         }
     }
@@ -102,7 +102,6 @@ namespace UnityEngine
         internal bool keptOnLoad;
         public Transform transform { get; private set; }
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name)
         {
             this.name = name;
@@ -177,7 +176,7 @@ namespace UnityEngine
                 MethodInfo m = Engine.FindMethod(mb.GetType(), methodName);
                 if (m == null) continue;
                 received = true;
-                object result = m.Invoke(mb, m.GetParameters().Length == 0 ? null : new[] { value });
+                object result = m.Invoke(mb, BindingFlags.DoNotWrapExceptions, null, m.GetParameters().Length == 0 ? null : new[] { value }, null);
                 if (result is IEnumerator routine) mb.StartCoroutine(routine);
             }
             if (!received && requireReceiver) Debug.Log("SendMessage " + methodName + " has no receiver on " + name);
