@@ -111,7 +111,9 @@ public class SpaTests
         Assert.True(g.Alpha("MouthFoam") > 1f);
         Assert.True(DragAlphaINCMulti.chk1);
         Assert.Equal(Vector3.zero, g.Position("Toothbrush"));
-        g.Run("wait 1.1");
+        g.Run(brushing);
+        Assert.True(g.Alpha("MouthFoam") > 1f);
+        g.Run("wait 0.4");
         Assert.Equal("anim_spit", g.Find("waterSprite").GetComponent<tk2dSpriteAnimator>().CurrentClip.name);
         g.Run("wait 1.1");
         Assert.Null(g.Find("waterSprite"));
