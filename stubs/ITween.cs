@@ -35,9 +35,9 @@ public class iTween : MonoBehaviour
         foreach (iTween t in target.GetComponents<iTween>()) Destroy(t);
     }
 
+    /// <summary>The arguments come from Hash, whose keys are lower case.</summary>
     static void Begin(GameObject target, string kind, Vector3 current, Hashtable args)
     {
-        args = Hash(args.Cast<DictionaryEntry>().SelectMany(e => new[] { e.Key, e.Value }).ToArray());
         foreach (iTween old in target.GetComponents<iTween>().Where(t => t.kind == kind)) Destroy(old);
         Vector3 to = args.ContainsKey("position") ? (Vector3)args["position"] : current;
         to.x = Number(args, "x", to.x);

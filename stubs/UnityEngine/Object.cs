@@ -79,12 +79,18 @@ namespace UnityEngine
             return c;
         }
 
-        internal void Call(string method)
+        /// <summary>
+        /// Calls the method, private ones too; a method without parameters is called without the
+        /// argument. Returns whether this behaviour has such a method.
+        /// </summary>
+        internal bool Call(string method, object value = null)
         {
             MethodInfo m = Engine.FindMethod(GetType(), method);
-            if (m == null || m.GetParameters().Length != 0) return;
-            object result = m.Invoke(this, BindingFlags.DoNotWrapExceptions, null, null, null);
+            if (m == null) return false;
+            object[] args = m.GetParameters().Length == 0 ? null : new[] { value };
+            object result = m.Invoke(this, BindingFlags.DoNotWrapExceptions, null, args, null);
             if (result is IEnumerator routine) StartCoroutine(routine);
+            return true;
         }
     }
 
@@ -172,13 +178,7 @@ namespace UnityEngine
         {
             bool received = false;
             foreach (MonoBehaviour mb in components.OfType<MonoBehaviour>().Where(b => b).ToList())
-            {
-                MethodInfo m = Engine.FindMethod(mb.GetType(), methodName);
-                if (m == null) continue;
-                received = true;
-                object result = m.Invoke(mb, BindingFlags.DoNotWrapExceptions, null, m.GetParameters().Length == 0 ? null : new[] { value }, null);
-                if (result is IEnumerator routine) mb.StartCoroutine(routine);
-            }
+                received |= mb.Call(methodName, value);
             if (!received && requireReceiver) Debug.Log("SendMessage " + methodName + " has no receiver on " + name);
         }
     }
