@@ -17,6 +17,7 @@ public static class Scenes
         {
             case 0: Splash(); break;
             case 1: MainMenu(); break;
+            case 2: CharacterSelect(); break;
             case 3: LevelScreen(); break;
             case 4: Spa(); break;
             case 5: Dressup(); break;
@@ -48,6 +49,13 @@ public static class Scenes
         Button("Mail", dialog, "SendEmail", dialog);
         Button("Rate", dialog, "rateUs", dialog);
         Button("Later", menu, "destroyDialog", dialog);
+    }
+
+    static void CharacterSelect()
+    {
+        GameObject select = Obj("CharacterSelect", typeof(CharacterSelect));
+        Sound("Btnpress");
+        for (int i = 1; i <= 3; i++) Button("Character" + i, select, "Character" + i + "BtnUp");
     }
 
     static void LevelScreen()

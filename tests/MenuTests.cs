@@ -75,6 +75,18 @@ public class MenuTests
     }
 
     [Fact]
+    public void PlayOpensCharacterSelectWhosePickTheSpaShows()
+    {
+        using Launch g = new Launch();
+        g.Run("wait 3.2", "tap Play", "back", "wait 0.1");
+        Assert.Equal(1, g.Scene);
+        g.Run("tap Play", "tap Character3");
+        Assert.Equal(3, g.Scene);
+        g.Run("tap Spa", "wait 0.1");
+        Assert.Equal("char3", g.Sprite("Girl").SpriteName);
+    }
+
+    [Fact]
     public void MusicSurvivesLoadsAndTheMenusNewCopyIsDestroyed()
     {
         using Launch g = new Launch();
