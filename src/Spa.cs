@@ -308,6 +308,7 @@ public class Spa : MonoBehaviour {
 			{
 				
 				orangefullcom=false;
+				waterpartical1.Stop ();
 				iTween.MoveTo(Showerobj,iTween.Hash("x",8,"easeType",iTween.EaseType.easeOutCubic,"time",3f));
 				
 				iTween.MoveTo(GameManager.Instance.lefteyeobj,iTween.Hash("y",-6.037533f,"easeType",iTween.EaseType.easeOutCubic,"time",5f));
@@ -360,6 +361,8 @@ public class Spa : MonoBehaviour {
 			{
 				// On Android the back key maps to Escape; while it is held this reloads scene 3 on
 				// every frame.
+				GameManager.Instance.lefteye=true;
+				GameManager.Instance.righteye=true;
 				Application.LoadLevel(3);
 				
 			}
@@ -382,7 +385,7 @@ public class Spa : MonoBehaviour {
 					
 					if(Brush.transform.position.x!=currentposshavebrushx)
 					{
-						if(Brush.transform.position.x!=currentposshavebrushy)
+						if(Brush.transform.position.y!=currentposshavebrushy)
 						{
 							currentposshavebrushx=Brush.transform.position.x;
 							currentposshavebrushy=Brush.transform.position.y;

@@ -41,6 +41,8 @@ public class SpaTests
     public void BrushFillsTheShaveCreamAndTheRinseClearsIt()
     {
         using Launch g = InSpa();
+        g.Run("drag BrushonShelf 0 0.2 0.8 0.2");
+        Assert.True(g.Alpha("ShaveCream") < 0.2f);
         g.Run("drag BrushonShelf 0 0.2 0.4 0.1 -0.4 0.3");
         Assert.True(g.Alpha("ShaveCream") > 0.9f);
         Assert.True(Playing(g, "WaterPartical"));
@@ -72,6 +74,10 @@ public class SpaTests
         Assert.Equal(-6.037533f, g.Position("FruiteSliceOrange1").y, 4);
         Assert.Equal(-6.037533f, g.Position("FruiteSliceRed1").y, 4);
         Assert.True(GameManager.Instance.lefteye && GameManager.Instance.righteye);
+        Assert.False(Playing(g, "WaterPartical"));
+
+        g.Run("drag FruiteSliceOrange2 -0.5 0.6", "back", "wait 0.1", "tap Spa", "wait 0.1", "drag FruiteSliceGreen1 -0.5 0.6");
+        Assert.Equal(new Vector3(-0.675661f, 0.3057241f, 0), g.Position("FruiteSliceGreen1"));
     }
 
     [Fact]
