@@ -14,6 +14,12 @@ public class DressUpDialogScene : MonoBehaviour
 	float startX, startY, horPad, verPad;
 	int rows, cols;
 	ArrayList ItemList;
+	dressupScene mainScript;
+
+	void Start()
+	{
+		mainScript = new dressupScene();
+	}
 
 	/// <summary>
 	/// Hands the 1-based item number to addSelectedItem, which reads the category from
@@ -21,7 +27,7 @@ public class DressUpDialogScene : MonoBehaviour
 	/// </summary>
 	void clickOnItem(int num)
 	{
-		new dressupScene().addSelectedItem(num);
+		mainScript.addSelectedItem(num);
 		destroyChilds();
 	}
 
