@@ -17,7 +17,7 @@ public class CharacterSelect : MonoBehaviour
 	{
 		if (Application.platform.Equals (RuntimePlatform.Android)) 
 		{
-			if (Input.GetKey (KeyCode.Escape)) 
+			if (Input.GetKeyDown (KeyCode.Escape)) 
 			{
 				Application.LoadLevel (1);
 			}

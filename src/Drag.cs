@@ -240,8 +240,11 @@ public class Drag : MonoBehaviour
                             Debug.Log("Inside the  fruite");
                                 // Removing this component ends all further dragging and release
                                 // handling for the snapped slice, so its OnMouseUp shelf reset
-                                // never runs.
+                                // never runs; the cursor and the up event are given back here.
                                 Destroy(gameObject.GetComponent<Drag>());
+                                Screen.showCursor = true;
+                                if (ActionUpEvent != null)
+                                    ActionUpEvent();
                                 gameObject.transform.position = new Vector2(-0.675661f,0.3057241f);
                                 GameManager.Instance.lefteye = false;
                                 GameManager.Instance.lefteyeobj = gameObject;
@@ -281,6 +284,9 @@ public class Drag : MonoBehaviour
                                 gameObject.transform.position = new Vector2(0.400f,0.4057241f);
                                 Debug.Log("Inside the  fruite1");
                                 Destroy(gameObject.GetComponent<Drag>());
+                                Screen.showCursor = true;
+                                if (ActionUpEvent != null)
+                                    ActionUpEvent();
                                 GameManager.Instance.righteye = false;
                                 GameManager.Instance.rightobj = gameObject;
                                 if(this.gameObject == GameObject.Find("FruiteSliceOrange1") || this.gameObject == GameObject.Find("FruiteSliceOrange2"))

@@ -49,15 +49,15 @@ public class DragAlphaDECMulti : MonoBehaviour
 	bool chk9 = false;
 
 	/// Alpha values of the target sprites
-	float alphaVar1 = 1.0f;
-	float alphaVar2 = 1.0f;
+	float alphaVar1 = 0.0f;
+	float alphaVar2 = 0.0f;
 	/// <summary>
-	/// Targets 3 and 6 to 9 start at 0 and fade out as the value rises, because the shown alpha is
-	/// 1 minus this value.
+	/// Every target starts at 0 and fades out as the value rises, because the shown alpha is 1 minus
+	/// this value.
 	/// </summary>
 	float alphaVar3 = 0.0f;
-	float alphaVar4 = 1.0f;
-	float alphaVar5 = 1.0f;
+	float alphaVar4 = 0.0f;
+	float alphaVar5 = 0.0f;
 	float alphaVar6 = 0.0f;
 	float alphaVar7 = 0.0f;
 	float alphaVar8 = 0.0f;
@@ -128,7 +128,7 @@ public class DragAlphaDECMulti : MonoBehaviour
 							if(chk1 == false)
 							{
 
-								if(alphaVar1 < 1.0f)
+								if(alphaVar1 > 1.0f)
 								{
 									chk1 = true;
 									alphaVar1 = 1.0f;
@@ -142,7 +142,7 @@ public class DragAlphaDECMulti : MonoBehaviour
 								{
 									alphaVar1 =	alphaVar1 +	0.3f;
 									
-									spr1.transform.GetComponent<tk2dSprite>().color =  new Color(1.0f,1.0f,1.0f,(1+alphaVar1));
+									spr1.transform.GetComponent<tk2dSprite>().color =  new Color(1.0f,1.0f,1.0f,(1-alphaVar1));
 								}
 								
 							}
@@ -171,7 +171,7 @@ public class DragAlphaDECMulti : MonoBehaviour
 							if(chk2 == false)
 							{
 
-								if(alphaVar2 < 1.0f)
+								if(alphaVar2 > 1.0f)
 								{
 									chk2 = true;
 									alphaVar2 = 1.0f;
@@ -185,7 +185,7 @@ public class DragAlphaDECMulti : MonoBehaviour
 								{
 									alphaVar2 =	alphaVar2 +	0.3f;
 									
-									spr2.transform.GetComponent<tk2dSprite>().color =  new Color(1.0f,1.0f,1.0f,(1+alphaVar2));
+									spr2.transform.GetComponent<tk2dSprite>().color =  new Color(1.0f,1.0f,1.0f,(1-alphaVar2));
 								}
 								
 							}
@@ -263,7 +263,7 @@ public class DragAlphaDECMulti : MonoBehaviour
 							if(chk4 == false)
 							{
 
-								if(alphaVar4 < 1.0f)
+								if(alphaVar4 > 1.0f)
 								{
 									chk4 = true;
 									alphaVar4 = 1.0f;
@@ -277,7 +277,7 @@ public class DragAlphaDECMulti : MonoBehaviour
 								{
 									alphaVar4 =	alphaVar4 +	0.3f;
 									
-									spr4.transform.GetComponent<tk2dSprite>().color =  new Color(1.0f,1.0f,1.0f,(1+alphaVar4));
+									spr4.transform.GetComponent<tk2dSprite>().color =  new Color(1.0f,1.0f,1.0f,(1-alphaVar4));
 								}
 								
 							}
@@ -306,7 +306,7 @@ public class DragAlphaDECMulti : MonoBehaviour
 							if(chk5 == false)
 							{
 
-								if(alphaVar5 < 1.0f)
+								if(alphaVar5 > 1.0f)
 								{
 									chk5 = true;
 									alphaVar5 = 1.0f;
@@ -320,7 +320,7 @@ public class DragAlphaDECMulti : MonoBehaviour
 								{
 									alphaVar5 =	alphaVar5 +	0.3f;
 									
-									spr5.transform.GetComponent<tk2dSprite>().color =  new Color(1.0f,1.0f,1.0f,(1+alphaVar5));
+									spr5.transform.GetComponent<tk2dSprite>().color =  new Color(1.0f,1.0f,1.0f,(1-alphaVar5));
 								}
 								
 							}

@@ -58,9 +58,7 @@ public class DragLine : MonoBehaviour
 	mousePos = Camera.main.ScreenToWorldPoint( Input.mousePosition);
              mousePos.z = 0;
 
-              // The duplicate check tests mousePos but curPosition is what gets added, so repeated
-              // positions can still be appended.
-              if (!pointsList.Contains(mousePos))
+              if (!pointsList.Contains(curPosition))
               {
                      pointsList.Add(curPosition);
                      line.SetVertexCount(pointsList.Count);

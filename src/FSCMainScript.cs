@@ -17,8 +17,8 @@ public class FSCMainScript : MonoBehaviour {
 	private Vector3 offset;
 	
 	/// <summary>
-	/// A MonoBehaviour made with new is not attached to any GameObject, so the instance from this
-	/// getter cannot run coroutines.
+	/// The scene's own script once it has woken. Before that, or in a scene without one, the getter
+	/// makes one with new, which is not attached to any GameObject and cannot run coroutines.
 	/// </summary>
 	public static FSCMainScript Instance
 	{
@@ -28,6 +28,11 @@ public class FSCMainScript : MonoBehaviour {
 				 instance = new FSCMainScript();
 			return instance;
 		}
+	}
+	
+	void Awake ()
+	{
+		instance = this;
 	}
 	
 	void Start () 
@@ -137,6 +142,7 @@ public class FSCMainScript : MonoBehaviour {
    		
  	    // Encode texture into PNG
 		byte[] screenshot = tex.EncodeToPNG();
+		Destroy(tex);
 		
  	    var wwwForm = new WWWForm();
  	    wwwForm.AddBinaryData("image", screenshot, "InteractiveConsole.png");

@@ -39,7 +39,7 @@ public class Leve_Screen : MonoBehaviour
 	{
 		if (Application.platform.Equals (RuntimePlatform.Android)) 
 		{
-			if (Input.GetKey (KeyCode.Escape)) 
+			if (Input.GetKeyDown (KeyCode.Escape)) 
 			{
 				Application.LoadLevel (2);
 			}

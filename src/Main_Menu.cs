@@ -52,7 +52,7 @@ public class Main_Menu : MonoBehaviour
     {
         if (Application.platform.Equals(RuntimePlatform.Android))
         {
-            if (Input.GetKey(KeyCode.Escape))
+            if (Input.GetKeyDown(KeyCode.Escape))
             {
                 // The alert carries the name exitGame, which matches the one-string method below
                 // that quits.

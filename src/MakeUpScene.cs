@@ -134,7 +134,7 @@ public class MakeUpScene : MonoBehaviour
 		{
 			// The Android back key clears the listed child objects before leaving for scene 3, the
 			// same scene backward() loads.
-			if (Input.GetKey(KeyCode.Escape))
+			if (Input.GetKeyDown(KeyCode.Escape))
 			{
 				destroyChilds();
 				Application.LoadLevel(3);

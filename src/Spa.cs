@@ -328,6 +328,7 @@ public class Spa : MonoBehaviour {
 			{
 				
 				redfullcom=false;
+				waterpartical1.Stop ();
 				iTween.MoveTo(Showerobj,iTween.Hash("x",8,"easeType",iTween.EaseType.easeOutCubic,"time",3f));
 
 				iTween.MoveTo(red1,iTween.Hash("y",-6.037533f,"easeType",iTween.EaseType.easeOutCubic,"time",5f));
@@ -335,6 +336,8 @@ public class Spa : MonoBehaviour {
 				iTween.MoveTo(Plant,iTween.Hash("y",-6.037533f,"easeType",iTween.EaseType.easeOutCubic,"time",5f));
 
 				SparkelParticalSystem.Play ();
+				GameManager.Instance.shower.audio.Stop();
+				redtimer=1;
 			}
 		}
 		if (greenfullcom)
@@ -346,21 +349,23 @@ public class Spa : MonoBehaviour {
 			{
 				
 				greenfullcom=false;
+				waterpartical1.Stop ();
 				iTween.MoveTo(Showerobj,iTween.Hash("x",8,"easeType",iTween.EaseType.easeOutCubic,"time",3f));
 				
 				iTween.MoveTo(green1,iTween.Hash("y",-6.037533f,"easeType",iTween.EaseType.easeOutCubic,"time",5f));
 				iTween.MoveTo(green2,iTween.Hash("y",-6.037533f,"easeType",iTween.EaseType.easeOutCubic,"time",5f));
 				iTween.MoveTo(Plant,iTween.Hash("y",-6.037533f,"easeType",iTween.EaseType.easeOutCubic,"time",5f));
 				SparkelParticalSystem.Play ();
+				GameManager.Instance.shower.audio.Stop();
+				greentimer=1;
 			}
 		}
 
 		if (Application.platform == RuntimePlatform.Android) 
 		{
-			if(Input.GetKey(KeyCode.Escape))
+			if(Input.GetKeyDown(KeyCode.Escape))
 			{
-				// On Android the back key maps to Escape; while it is held this reloads scene 3 on
-				// every frame.
+				// On Android the back key maps to Escape.
 				GameManager.Instance.lefteye=true;
 				GameManager.Instance.righteye=true;
 				Application.LoadLevel(3);

@@ -68,7 +68,7 @@ public class Studio : MonoBehaviour {
 	}
 	void Update()
 	{
-		if (Application.platform == RuntimePlatform.Android && Input.GetKey (KeyCode.Escape)) 
+		if (Application.platform == RuntimePlatform.Android && Input.GetKeyDown (KeyCode.Escape)) 
 		{
 			destroyChilds();
 			Application.LoadLevel(3);
@@ -173,6 +173,6 @@ public class Studio : MonoBehaviour {
 
 	public void Anim_finish(){
 		iTween.Stop(panda);
-		SelectPanda.transform.Rotate(0,0,0);
+		SelectPanda.transform.eulerAngles = Vector3.zero;
 	}
 }

@@ -132,9 +132,7 @@ public class dressupScene : MonoBehaviour {
 	{
 		if (Application.platform == RuntimePlatform.Android )
 		{			
-			// GetKey is true on every frame the key is held, so the cleanup and load can run more
-			// than once for a single press.
-			if(Input.GetKey(KeyCode.Escape))
+			if(Input.GetKeyDown(KeyCode.Escape))
 			{
 				destroyChilds();
 				Application.LoadLevel(3);

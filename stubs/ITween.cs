@@ -32,7 +32,7 @@ public class iTween : MonoBehaviour
     /// <summary>Stops every tween of the object.</summary>
     public static void Stop(GameObject target)
     {
-        foreach (iTween t in target.GetComponents<iTween>()) Destroy(t);
+        foreach (iTween t in target.GetComponents<iTween>()) { t.finished = true; Destroy(t); }
     }
 
     /// <summary>The arguments come from Hash, whose keys are lower case.</summary>

@@ -10,17 +10,27 @@ public class PartsTests
     }
 
     [Theory]
-    [InlineData("Faded", 1)]
+    [InlineData("Faded", 5)]
     [InlineData("", 0)]
-    public void DragAlphaDECMultiFadesItsThirdTargetOutAndSendsTheActionOnce(string action, int hits)
+    public void DragAlphaDECMultiFadesEachTargetOutAndSendsTheActionOnceForIt(string action, int hits)
     {
         using Launch g = new Launch();
         g.Run("load 2");
-        GameObject target = new GameObject("Target");
-        target.transform.position = new Vector3(2, 0, 0);
+        tk2dSprite[] targets = new tk2dSprite[5];
+        for (int i = 0; i < targets.Length; i++)
+        {
+            GameObject target = new GameObject("Target" + i);
+            target.transform.position = new Vector3(2, 0, 0);
+            targets[i] = target.AddComponent<tk2dSprite>();
+        }
         GameObject tool = new GameObject("Tool");
         DragAlphaDECMulti drag = tool.AddComponent<DragAlphaDECMulti>();
-        drag.spr3 = target.AddComponent<tk2dSprite>();
+        drag.rectSpr = tool.AddComponent<tk2dSprite>();
+        drag.spr1 = targets[0];
+        drag.spr2 = targets[1];
+        drag.spr3 = targets[2];
+        drag.spr4 = targets[3];
+        drag.spr5 = targets[4];
         drag.targetObject = tool;
         Receiver receiver = tool.AddComponent<Receiver>();
         drag.actionName = action;
@@ -29,7 +39,7 @@ public class PartsTests
         Engine.Frame();
         Engine.MovePointer(new Vector3(2, 0, 0));
         for (int i = 0; i < 4; i++) Engine.Frame();
-        Assert.Equal(-0.2f, drag.spr3.color.a, 3);
+        foreach (tk2dSprite target in targets) Assert.Equal(-0.2f, target.color.a, 3);
         Assert.Equal(0, receiver.hits);
         for (int i = 0; i < 4; i++) Engine.Frame();
         Assert.Equal(hits, receiver.hits);

@@ -86,6 +86,7 @@ public class RoomTests
     public void ShareRunsInitLoginUploadAndLogoutThenToasts()
     {
         using Launch g = InStudioThroughLevelScreen();
+        Assert.Same(g.Find("Studio").GetComponent<FSCMainScript>(), FSCMainScript.Instance);
         g.Run("tap Share", "wait 0.2");
         string[] steps = { "facebook: init", "facebook: login", "facebook: POST me/photos: message, image (", "facebook: logout", "Photo posted successfully" };
         int at = 0;
@@ -109,5 +110,11 @@ public class RoomTests
         Vector3[] line = g.Find("Pen").GetComponent<LineRenderer>().positions;
         Assert.Equal(10, line.Length);
         Assert.Equal(new Vector3(0.5f, 0.5f, 0), line[9]);
+
+        GameObject pen = g.Find("Pen");
+        Engine.Press(pen);
+        Engine.MovePointer(pen.transform.position + new Vector3(0.1f, 0.1f, 0));
+        for (int i = 0; i < 5; i++) Engine.Frame();
+        Assert.Equal(11, pen.GetComponent<LineRenderer>().positions.Length);
     }
 }
