@@ -107,11 +107,11 @@ public class RoomTests
         Assert.Equal(20, clones.childCount);
         Assert.Equal(new Vector3(1, 1, 0), clones.GetChild(19).position);
         g.Run("drag Pen 0.5 0.5");
-        Vector3[] line = g.Find("Pen").GetComponent<LineRenderer>().positions;
+        GameObject pen = g.Find("Pen");
+        Vector3[] line = pen.GetComponent<LineRenderer>().positions;
         Assert.Equal(10, line.Length);
         Assert.Equal(new Vector3(0.5f, 0.5f, 0), line[9]);
 
-        GameObject pen = g.Find("Pen");
         Engine.Press(pen);
         Engine.MovePointer(pen.transform.position + new Vector3(0.1f, 0.1f, 0));
         for (int i = 0; i < 5; i++) Engine.Frame();
