@@ -3,7 +3,7 @@ using UnityEngine;
 public class Rating : MonoBehaviour {
 	private GameObject rateUsDialog;
 	void Start () {
-		rateUsDialog=(GameObject)GameObject.Find("RatingDialog");
+		rateUsDialog=GameObject.Find("RatingDialog");
 	}
 	
 	void Update () {
