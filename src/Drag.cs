@@ -41,7 +41,6 @@ public class Drag : MonoBehaviour
 		// Every Drag instance needs an object named sparkles in the scene, otherwise the
 		// sortingOrder line throws in Awake.
 		sparkles = GameObject.Find("sparkles");
-		ParticleSystem sparks = sparkles.GetComponent<ParticleSystem>();
 		// Sorting order 10 keeps the sparkles above the fruit slices' resting order of 8, but
 		// below the order 20 they get while dragged.
 		sparkles.renderer.sortingOrder = 10;

@@ -119,7 +119,6 @@ public class MakeUpScene : MonoBehaviour
 		
 		_SHair.SetSprite(_SHair.Collection.GetSpriteIdByName("hari" + GameManager.Instance.i_SelectedCharacter));
 		
-		sparkles.GetComponent<ParticleSystem>();
 		sparklesSound.audio.Play();
 		// Sorting order 10 draws the sparkles above the face sprites.
 		sparkles.renderer.sortingOrder = 10;

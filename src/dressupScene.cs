@@ -108,7 +108,6 @@ public class dressupScene : MonoBehaviour {
 		// The lip sprite name has the form "lip<character>_1", so character 3 uses "lip3_1".
 		_Slip.SetSprite(_Slip.Collection.GetSpriteIdByName("lip"+GameManager.Instance.i_SelectedCharacter +"_"+1));
 		
-		ParticleSystem _SParticleE = sparkles.GetComponent<ParticleSystem>();
 		// A sorting order of 10 draws the sparkles above the character and clothing sprites.
 		sparkles.renderer.sortingOrder = 10;
 		iTween.MoveTo(CharacterObject, iTween.Hash("x",0f,"easeType",iTween.EaseType.linear,"time",1f));
