@@ -115,7 +115,6 @@ public class Spa : MonoBehaviour {
 		green1=GameObject.Find ("FruiteSliceGreen1");
 		green2=GameObject.Find ("FruiteSliceGreen2");
 
-		green2=GameObject.Find ("FruiteSliceGreen2");
 		Plant=GameObject.Find ("Plants");
 		HeadFoam=GameObject.Find ("FoamHead");
 		mouthspa=GameObject.Find("MouthFoam");

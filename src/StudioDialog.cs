@@ -44,10 +44,8 @@ public class StudioDialog : MonoBehaviour {
 		btnborder = GameObject.Find("Btn_frame");
 		btntexture = GameObject.Find("Btn_wallpaper");
 		
-		sparkles = GameObject.Find("sparkles");
 		sparklesSound = GameObject.Find("StarSound");
 
-		sparkles = GameObject.Find("sparkles");
 		sparkles = GameObject.Find("Sparkle");
 		sparklessys=sparkles.GetComponent<ParticleSystem>();
 		sparklessys.renderer.sortingOrder=10;
