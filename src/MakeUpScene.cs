@@ -392,8 +392,7 @@ public class MakeUpScene : MonoBehaviour
 			Btnmascara.SetActive(true);
 			GameManager.Instance.i_SelectBlush = pItemNumber;
 			GameManager.Instance.b_isDressSelected = true;
-			GameObject dress =  GameObject.Find("blushonface");
-			_Blush = dress.GetComponent<tk2dSprite>();
+			_Blush = GameObject.Find("blushonface").GetComponent<tk2dSprite>();
 			
 			if(_Blush != null)
 			{
@@ -424,11 +423,8 @@ public class MakeUpScene : MonoBehaviour
 			
 			GameManager.Instance.b_isshirtSelected = true;
 
-			GameObject lipstuck =  GameObject.Find("smile");
-			GameObject lipstucksticker =  GameObject.Find("Lipstick");
-
-			_Slipstic = lipstuck.GetComponent<tk2dSprite>();
-			_lipsticbutton = lipstucksticker.GetComponent<tk2dSprite>();
+			_Slipstic = GameObject.Find("smile").GetComponent<tk2dSprite>();
+			_lipsticbutton = GameObject.Find("Lipstick").GetComponent<tk2dSprite>();
 			
 			if(_Slipstic != null)
 			{
@@ -453,8 +449,7 @@ public class MakeUpScene : MonoBehaviour
 			
 			GameManager.Instance.b_isshoeSelected = true;
 			
-			GameObject shoes =  GameObject.Find("eyebrow");
-			_Seyeshade = shoes.GetComponent<tk2dSprite>();
+			_Seyeshade = GameObject.Find("eyebrow").GetComponent<tk2dSprite>();
 			
 			if(_Seyeshade != null)
 			{
@@ -476,8 +471,7 @@ public class MakeUpScene : MonoBehaviour
 
 			GameManager.Instance.b_isBraceletSelected = true;
 			
-			GameObject bracelet =  GameObject.Find("eyeshades");
-			_Smascara = bracelet.GetComponent<tk2dSprite>();
+			_Smascara = GameObject.Find("eyeshades").GetComponent<tk2dSprite>();
 			
 			if(_Smascara != null)
 			{

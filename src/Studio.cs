@@ -110,8 +110,7 @@ public class Studio : MonoBehaviour {
 			Debug.Log("Dress Selected");
 			GameManager.Instance.i_SelectedFrame = pItemNumber;
 			GameManager.Instance.b_isFrameSelected = true;
-			GameObject temp= GameObject.Find("Frame");
-			_SFrame = temp.GetComponent<tk2dSprite>();
+			_SFrame = GameObject.Find("Frame").GetComponent<tk2dSprite>();
 			if(_SFrame!=null)
 			{
 				_SFrame.SetSprite(_SFrame.Collection.GetSpriteIdByName("Bframe_"+GameManager.Instance.i_SelectedFrame));
@@ -120,8 +119,7 @@ public class Studio : MonoBehaviour {
 		else if(GameManager.Instance.s_DialogObjectName.Equals("background")){
 			GameManager.Instance.i_SelectedBackground = pItemNumber;
 			GameManager.Instance.b_isBackgroundSelected = true;
-			GameObject temp=GameObject.Find("Background");
-			_SBackground = temp.GetComponent<tk2dSprite>();
+			_SBackground = GameObject.Find("Background").GetComponent<tk2dSprite>();
 			if(_SBackground!=null)
 			{
 				_SBackground.SetSprite(_SBackground.Collection.GetSpriteIdByName("Bbg_"+GameManager.Instance.i_SelectedBackground));

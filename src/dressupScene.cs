@@ -281,8 +281,7 @@ public class dressupScene : MonoBehaviour {
 			
 			// The object is looked up again, so it has to be active at this point or Find returns
 			// null.
-			GameObject temp = GameObject.Find("dress");
-			_SDress = temp.GetComponent<tk2dSprite>();
+			_SDress = GameObject.Find("dress").GetComponent<tk2dSprite>();
 			
 			if (_SDress != null) 
 			{
@@ -304,8 +303,7 @@ public class dressupScene : MonoBehaviour {
 			GameManager.Instance.b_isshirtSelected = true;
 			
 			
-			GameObject temp = GameObject.Find("Shirts");
-			_SShirt = temp.GetComponent<tk2dSprite>();
+			_SShirt = GameObject.Find("Shirts").GetComponent<tk2dSprite>();
 			
 			if (_SShirt != null) 
 			{
@@ -319,8 +317,7 @@ public class dressupScene : MonoBehaviour {
 			GameManager.Instance.i_Selectedshoe = pItemNumber;
 			GameManager.Instance.b_isshoeSelected = true;
 			
-			GameObject temp = GameObject.Find("Shoe");
-			_SShoe = temp.GetComponent<tk2dSprite>();
+			_SShoe = GameObject.Find("Shoe").GetComponent<tk2dSprite>();
 			
 			if (_SShoe != null) 
 			{
@@ -333,8 +330,7 @@ public class dressupScene : MonoBehaviour {
 			GameManager.Instance.i_SelectedBracelet = pItemNumber;
 			GameManager.Instance.b_isBraceletSelected = true;
 			
-			GameObject temp = GameObject.Find("Bracelet");
-			_SBracelet = temp.GetComponent<tk2dSprite>();
+			_SBracelet = GameObject.Find("Bracelet").GetComponent<tk2dSprite>();
 			
 			if (_SBracelet != null) 
 			{
@@ -347,8 +343,7 @@ public class dressupScene : MonoBehaviour {
 			GameManager.Instance.i_Selectedearing = pItemNumber;
 			GameManager.Instance.b_isearingesSelected= true;
 			
-			GameObject temp = GameObject.Find("Earings");
-			_SEaring = temp.GetComponent<tk2dSprite>();
+			_SEaring = GameObject.Find("Earings").GetComponent<tk2dSprite>();
 			
 			if (_SEaring != null) 
 			{
@@ -361,8 +356,7 @@ public class dressupScene : MonoBehaviour {
 			GameManager.Instance.i_Selectedpant = pItemNumber;
 			GameManager.Instance.b_ispantSelected= true;
 			
-			GameObject temp = GameObject.Find("Pants");
-			_SPant = temp.GetComponent<tk2dSprite>();
+			_SPant = GameObject.Find("Pants").GetComponent<tk2dSprite>();
 			
 			if (_SPant != null) 
 			{
@@ -375,8 +369,7 @@ public class dressupScene : MonoBehaviour {
 			GameManager.Instance.i_Selectedneckless= pItemNumber;
 			GameManager.Instance.b_isnecklessSelected= true;
 			
-			GameObject temp = GameObject.Find("Neckels");
-			_SNeckless = temp.GetComponent<tk2dSprite>();
+			_SNeckless = GameObject.Find("Neckels").GetComponent<tk2dSprite>();
 			
 			if (_SNeckless != null) 
 			{
