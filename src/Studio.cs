@@ -51,8 +51,8 @@ public class Studio : MonoBehaviour {
 		GameManager.Instance.b_isBackgroundSelected = false;
 		GameManager.Instance.i_SceneNo = 6;
 		buttons = GameObject.Find("buttons");
-		FrameObject = GameObject.Find("Background");
-		BackgroundObject = GameObject.Find("Frame");
+		FrameObject = GameObject.Find("Frame");
+		BackgroundObject = GameObject.Find("Background");
 		BtnFrame = GameObject.Find("Btn_frame");
 		BtnBackground = GameObject.Find("Btn_wallpaper");
 		
