@@ -132,8 +132,7 @@ public class Studio : MonoBehaviour {
 		if(GameManager.Instance.sound==true)	
 			Click.audio.Play ();
 		StartCoroutine(Blink(1,0.05f,0.05f));
-		FSCMainScript a=new FSCMainScript();
-		a.CaptureButtonUp();
+		new FSCMainScript().CaptureButtonUp();
 
 	}
 	
