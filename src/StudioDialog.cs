@@ -95,8 +95,8 @@ public class StudioDialog : MonoBehaviour {
 		bgSprite.SetSprite (bgSprite.Collection.GetSpriteIdByName("dlg box"));
 		crossSprite.SetSprite (crossSprite.Collection.GetSpriteIdByName("cross"));
 		
-		StudioDialogbtn dbac = (StudioDialogbtn)dialogCrossGO.AddComponent("StudioDialogbtn");
-		dbac.TouchDown_Click_Event +=crossButtonClicked;
+		StudioDialogbtn dialogbtn = (StudioDialogbtn)dialogCrossGO.AddComponent("StudioDialogbtn");
+		dialogbtn.TouchDown_Click_Event +=crossButtonClicked;
 
 		bgSprite.SortingOrder = sortOrder -2;
 		crossSprite.SortingOrder = sortOrder -1;
@@ -127,9 +127,9 @@ public class StudioDialog : MonoBehaviour {
 			GameObject itemGO = new GameObject(gameObjName+i);
 			itemGO.transform.parent = gameObject.transform;
 			tk2dSprite itemSprite = itemGO.AddComponent<tk2dSprite>();
-			StudioDialogbtn dbac1=(StudioDialogbtn)itemGO.AddComponent("StudioDialogbtn");
-			dbac1.nameOfParent=i;
-			dbac1.TouchDown_Click_Event_with_int_params += clickOnItem;
+			StudioDialogbtn itembtn=(StudioDialogbtn)itemGO.AddComponent("StudioDialogbtn");
+			itembtn.nameOfParent=i;
+			itembtn.TouchDown_Click_Event_with_int_params += clickOnItem;
 			itemSprite.Collection = collection;
 			itemSprite.spriteId = i;
 			itemSprite.SetSprite (itemSprite.Collection.GetSpriteIdByName(gameObjName+i));
