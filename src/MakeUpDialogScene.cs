@@ -164,9 +164,9 @@ public class MakeUpDialogScene : MonoBehaviour
             GameObject item = new GameObject(gameObjName + i);
             item.transform.parent = this.gameObject.transform;
             tk2dSprite itemSprite = item.AddComponent<tk2dSprite>();
-            Dialogbtn stickerbtn = (Dialogbtn)item.AddComponent("Dialogbtn");
-            stickerbtn.nameOfParent = i;
-            stickerbtn.TouchDown_Click_Event_with_int_params += clickOnItem;
+            Dialogbtn itembtn = (Dialogbtn)item.AddComponent("Dialogbtn");
+            itembtn.nameOfParent = i;
+            itembtn.TouchDown_Click_Event_with_int_params += clickOnItem;
             itemSprite.Collection = collection;
             itemSprite.spriteId = i;
             itemSprite.SetSprite(itemSprite.Collection.GetSpriteIdByName(gameObjName + i));
@@ -176,8 +176,8 @@ public class MakeUpDialogScene : MonoBehaviour
 
         // The first item's width spaces the columns and its height spaces the rows. Example: width
         // 0.8 and horPad 1.0 put the blush columns at x = -1 and x = 0.8.
-        float iGapInVertical = (ItemList[0] as tk2dSprite).GetBounds().size.x;
-        float iGapInHorizontal = (ItemList[0] as tk2dSprite).GetBounds().size.y;
+        float xSize = (ItemList[0] as tk2dSprite).GetBounds().size.x;
+        float ySize = (ItemList[0] as tk2dSprite).GetBounds().size.y;
 
         for (int i = 0; i < rows; i++)
         {
@@ -188,7 +188,7 @@ public class MakeUpDialogScene : MonoBehaviour
                 if (i * cols + j < numberofElements)
                 {
                     (ItemList[i * cols + j] as tk2dSprite).transform.position = new Vector3(xIncrement, startY);
-                    xIncrement += (iGapInVertical + horPad);
+                    xIncrement += (xSize + horPad);
                 }
                 else
                 {
@@ -199,7 +199,7 @@ public class MakeUpDialogScene : MonoBehaviour
             if (itemsFinished)
                 break;
             // Moves down one row. Example: height 0.6 and verPad 0.1 lower startY by 0.7.
-            startY -= (iGapInHorizontal + verPad);
+            startY -= (ySize + verPad);
         }
         this.gameObject.transform.Translate(new Vector3(0, 0, 0));
     }
