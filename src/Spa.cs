@@ -171,8 +171,8 @@ public class Spa : MonoBehaviour {
 		GameManager.Instance.DropwaterParticalSystem.Stop ();
 		// The count is taken from FoamHead but also indexes Foam, so Foam needs at least as many
 		// children as FoamHead or GetChild throws.
-		int a=GameObject.Find("FoamHead").transform.childCount;
-		for(int i=0;i<a;i++)
+		int childCount=GameObject.Find("FoamHead").transform.childCount;
+		for(int i=0;i<childCount;i++)
 		{
 			GameObject.Find("Foam").transform.GetChild(i).GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f,0f);
 			GameObject.Find("FoamHead").transform.GetChild(i).GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f,0f);
@@ -196,11 +196,11 @@ public class Spa : MonoBehaviour {
 		if(iswatertrue)
 		{
 			Debug.Log("asdasd"+timeforfoam);
-			int a=GameObject.Find("Foam").transform.childCount;
+			int childCount=GameObject.Find("Foam").transform.childCount;
 			// At 0.005 per frame, going from 1 to below 0.1 takes about 180 frames, so the rinse
 			// takes longer on a slower frame rate.
 			timeforfoam-=0.005f;
-			for(int i2=0;i2<a;i2++)
+			for(int i2=0;i2<childCount;i2++)
 			{
 				GameObject.Find("Foam").transform.GetChild(i2).GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f,timeforfoam);
 				GameObject.Find("Dustonface").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f,timeforfoam);
@@ -225,11 +225,11 @@ public class Spa : MonoBehaviour {
 		}
 		if(isshampletrue)
 		{
-			int a=GameObject.Find("FoamHead").transform.childCount;
+			int childCount=GameObject.Find("FoamHead").transform.childCount;
 
 			timeforshampo-=0.005f;
 
-			for(int i2=0;i2<a;i2++)
+			for(int i2=0;i2<childCount;i2++)
 			{
 				// The offsets make the hair dust clear 0.8 earlier than the head foam: when
 				// timeforshampo is 0.9 the foam alpha is 0.8 while the dust alpha is already 0.
