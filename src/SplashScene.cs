@@ -11,9 +11,9 @@ public class SplashScene : MonoBehaviour {
 	void Start () {
 
 		// The count starts at 0 when the key is missing, so the first launch stores 1.
-		int a=PlayerPrefs.GetInt("rating_dialog" , 0);
-		a++;
-		PlayerPrefs.SetInt("rating_dialog",a);
+		int launchCount=PlayerPrefs.GetInt("rating_dialog" , 0);
+		launchCount++;
+		PlayerPrefs.SetInt("rating_dialog",launchCount);
 		iTween.RotateTo(GameObject.Find("Tyre"),iTween.Hash("z",350f,"loopType",iTween.LoopType.loop,"speed",400f));
 		iTween.RotateTo(GameObject.Find("Tyre1"),iTween.Hash("z",400f,"loopType",iTween.LoopType.loop,"speed",400f));
 		// The onComplete call to loadMain on this object is the only step that leaves the splash,
